@@ -51,10 +51,12 @@ public class SynchronisationTests
     }
 
     [Fact]
-    public async Task RefusedTokenThrowsAndKeepsTheStoredRows()
+    public async Task FailedReadOrWriteThrowsAndKeepsTheStoredRows()
     {
         Store("123", "stored");
         await Assert.ThrowsAsync<HttpRequestException>(() => Sync("wrong", DateTime.MinValue, Row(1, "a", DateTime.UtcNow)));
         Assert.Equal("123=stored", Stored());
+        _dao.Table<TdbServiceAgenceEntity>().Add(0);
+        await Assert.ThrowsAsync<InvalidCastException>(() => Sync("secret", DateTime.MinValue));
     }
 }
